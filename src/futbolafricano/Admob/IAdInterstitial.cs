@@ -1,0 +1,5 @@
+namespace futbolafricano.Admob;
+
+public interface IAdInterstitial
+{
+}

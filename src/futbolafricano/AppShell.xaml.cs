@@ -1,0 +1,9 @@
+namespace futbolafricano;
+
+public partial class AppShell : Shell
+{
+    public AppShell()
+    {
+        InitializeComponent();
+    }
+}

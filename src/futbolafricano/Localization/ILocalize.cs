@@ -1,0 +1,10 @@
+using System.Globalization;
+
+namespace futbolafricano.Localization;
+
+public interface ILocalize
+{
+    CultureInfo GetCurrentCultureInfo();
+
+    void SetLocale(CultureInfo ci);
+}
