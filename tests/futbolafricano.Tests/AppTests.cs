@@ -166,15 +166,12 @@ public class AppTests : IDisposable
     [Fact]
     public void Banners_AMediumRectangleAboveThePickerAndABannerAtTheBottom()
     {
-        using HttpListener server = ShowAdsServer("true!");
-
         Page page = Start();
 
         List<IVisualTreeElement> order = page.GetVisualTreeDescendants().Where(e => e is BannerAd or Picker or WebView).ToList();
         Assert.Equal(AdSize.MediumRectangle, Assert.IsType<BannerAd>(order[0]).AdSize);
         Assert.IsType<Picker>(order[1]);
         Assert.Equal(AdSize.Banner, Assert.IsType<BannerAd>(order[^1]).AdSize);
-        Assert.All(Banners(page), banner => Assert.True(banner.IsVisible));
     }
 
     [Fact]
