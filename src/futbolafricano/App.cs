@@ -14,6 +14,8 @@ namespace futbolafricano
         public static int AddCounter = 1;
         public static int PagesLoadedTillShowAdd = 2;
         public static bool ShowAds = true;
+        // Completes once the show-ads reply has set ShowAds.
+        public static Task ShowAdsRequest = Task.CompletedTask;
         public static string BannerAndroidId = "YOUR_ANDROID_BANNER_AD_UNIT_ID";
         public static string BigBannerAndroidId = "YOUR_ANDROID_BIG_BANNER_AD_UNIT_ID";
         public static string InterstitialAndroidId = "YOUR_ANDROID_INTERSTITIAL_AD_UNIT_ID";
@@ -44,19 +46,13 @@ namespace futbolafricano
             if (!url.Equals("")) {
                 try {
                     HttpClient httpClient = new HttpClient();
-                    // Blocks the constructor until the response arrives; only the text before the
-                    // first '!' is compared, so "false!x" turns ads off.
-                    string result = httpClient.GetStringAsync(url).ContinueWith(i => {
-                        return i.Result;
-                    }).Result.Split('!')[0];
-
-                    // Any reply other than exactly "false" shows ads, while a failed request or
-                    // bad URL turns them off in the catch below.
-                    if (result.Equals("false")) {
-                        ShowAds = false;
-                    } else {
-                        ShowAds = true;
-                    }
+                    // The reply is compared when it arrives, so the constructor does not wait for
+                    // it; only the text before the first '!' is compared, so "false!x" turns ads off.
+                    ShowAdsRequest = httpClient.GetStringAsync(url).ContinueWith(i => {
+                        // Any reply other than exactly "false" shows ads, while a failed request
+                        // turns them off, as a bad URL does in the catch below.
+                        ShowAds = i.IsCompletedSuccessfully && !i.Result.Split('!')[0].Equals("false");
+                    });
                 }
                 catch {
                     ShowAds = false;

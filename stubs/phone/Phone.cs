@@ -20,6 +20,7 @@ public static class Phone
         const BindingFlags internalStatic = BindingFlags.Static | BindingFlags.NonPublic;
         typeof(Preferences).GetMethod("SetDefault", internalStatic)!.Invoke(null, [new FilePreferences(preferencesPath)]);
         typeof(DeviceInfo).GetMethod("SetCurrent", internalStatic)!.Invoke(null, [new AndroidPhone()]);
+        DispatcherProvider.SetCurrent(new UiThread());
 
         MauiApp mauiApp = MauiProgram.CreateMauiApp();
         IApplication app = mauiApp.Services.GetRequiredService<IApplication>();
@@ -41,6 +42,24 @@ public static class Phone
         public void UpdateValue(string property) { }
         public void Invoke(string command, object? args = null) { }
         public void DisconnectHandler() => VirtualView = null;
+    }
+
+    /// <summary>
+    /// The phone's UI thread: each action handed to it runs at once, on the thread that hands it.
+    /// </summary>
+    class UiThread : IDispatcherProvider, IDispatcher
+    {
+        public IDispatcher GetForCurrentThread() => this;
+        public bool IsDispatchRequired => false;
+
+        public bool Dispatch(Action action)
+        {
+            action();
+            return true;
+        }
+
+        public bool DispatchDelayed(TimeSpan delay, Action action) => throw new NotSupportedException();
+        public IDispatcherTimer CreateTimer() => throw new NotSupportedException();
     }
 
     class AndroidPhone : IDeviceInfo

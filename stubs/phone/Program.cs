@@ -1,11 +1,16 @@
 // Stand-in for the phone's screen: prints the page as text, and a competition's number typed in
 // picks it in the picker as a tap would. An empty line or the end of input quits.
+using futbolafricano;
 using futbolafricano.Admob;
 using phone;
 
 Page page = Phone.Start(args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "preferences.json"));
 Picker picker = (Picker)page.FindByName("CompetitionsPicker");
 Print(page);
+// The show-ads reply may come after the first print: the page is printed again once the banners follow it.
+if (!App.ShowAdsRequest.IsCompleted) {
+    _ = App.ShowAdsRequest.ContinueWith(request => Print(page), TaskContinuationOptions.ExecuteSynchronously);
+}
 
 string? line;
 while (!string.IsNullOrEmpty(line = Console.ReadLine())) {

@@ -23,7 +23,12 @@ public class AppTests : IDisposable
         CultureInfo.CurrentUICulture = new CultureInfo("en-US");
     }
 
-    public void Dispose() => File.Delete(preferencesPath);
+    public void Dispose()
+    {
+        // A show-ads request still on its way would be answered by the next test's server.
+        App.ShowAdsRequest.Wait();
+        File.Delete(preferencesPath);
+    }
 
     Page Start() => Phone.Start(preferencesPath);
 
@@ -35,18 +40,25 @@ public class AppTests : IDisposable
 
     static string Url(WebView table) => ((UrlWebViewSource)table.Source).Url;
 
-    /// <summary>Answers the app's one show-ads request on the URL of its resx with reply.</summary>
-    static HttpListener ShowAdsServer(string reply)
+    /// <summary>
+    /// Answers the app's one show-ads request on the URL of its resx with reply, once held is done
+    /// or after five seconds.
+    /// </summary>
+    static HttpListener ShowAdsServer(string reply, Task? held = null)
     {
         HttpListener listener = new();
         listener.Prefixes.Add("http://localhost:8000/");
         listener.Start();
         listener.GetContextAsync().ContinueWith(request => {
+            held?.Wait(TimeSpan.FromSeconds(5));
             request.Result.Response.OutputStream.Write(Encoding.UTF8.GetBytes(reply));
             request.Result.Response.Close();
         });
         return listener;
     }
+
+    static bool BannersShown(Page page, bool shown) =>
+        SpinWait.SpinUntil(() => Banners(page).All(banner => banner.IsVisible == shown), TimeSpan.FromSeconds(5));
 
     [Fact]
     public void Start_ShowsPositionsPageInTheShellWithTheFirstCompetitionsTables()
@@ -68,11 +80,27 @@ public class AppTests : IDisposable
     public void ShowAds_FollowsTheServersReply_AndIsOffWhenTheRequestFails(string? reply, bool showAds)
     {
         using HttpListener? server = reply == null ? null : ShowAdsServer(reply);
+        App.ShowAds = !showAds;
 
         Page page = Start();
 
+        Assert.True(BannersShown(page, showAds));
         Assert.Equal(showAds, App.ShowAds);
-        Assert.All(Banners(page), banner => Assert.Equal(showAds, banner.IsVisible));
+    }
+
+    [Fact]
+    public void ShowAds_TheStartDoesNotWaitForTheReply()
+    {
+        TaskCompletionSource started = new();
+        using HttpListener server = ShowAdsServer("false!", started.Task);
+        App.ShowAds = true;
+
+        Page page = Start();
+        bool shownBeforeTheReply = Banners(page).All(banner => banner.IsVisible);
+        started.SetResult();
+
+        Assert.True(shownBeforeTheReply);
+        Assert.True(BannersShown(page, false));
     }
 
     [Fact]

@@ -24,5 +24,9 @@ public class BannerAd : View
     public BannerAd()
     {
         IsVisible = App.ShowAds;
+        // The show-ads reply may come after the banner is built; the banner then follows it on the
+        // UI thread, before any later continuation of the request runs.
+        App.ShowAdsRequest.ContinueWith(request => Dispatcher.Dispatch(() => IsVisible = App.ShowAds),
+            TaskContinuationOptions.ExecuteSynchronously);
     }
 }
