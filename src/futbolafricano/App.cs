@@ -87,7 +87,7 @@ namespace futbolafricano
                 // A saved language wins over the device culture; the "en" fallback is unused
                 // because the key exists.
                 if (Preferences.ContainsKey("language")) {
-                    ci = new CultureInfo(Preferences.Get("language", "en").ToString());
+                    ci = new CultureInfo(Preferences.Get("language", "en"));
                 }
                 else {
                     ci = DependencyService.Get<ILocalize>().GetCurrentCultureInfo();
