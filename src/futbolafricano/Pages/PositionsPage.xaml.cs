@@ -164,7 +164,7 @@ public partial class PositionsPage : ContentPage
     }
 
     /// <summary>
-    /// Adds ten tables, with stage values running from 34588 to 34599 in sequence. Each one is a
+    /// Adds twelve tables, with stage values running from 34588 to 34599 in sequence. Each one is a
     /// separate web view, so this competition builds the longest page.
     /// </summary>
     void CreateAfricaCupOfNations() {
